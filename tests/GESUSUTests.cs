@@ -35,7 +35,7 @@ namespace Tests
             host.DoCallBack(() => AppDomain.CurrentDomain.SetData("personas", ((IServicios)new GESUSU()).BuscaPersonas(null, null, null, null, null, null, null, null, null, null)
                 .Select(p => string.Join("|", new[] { p.ID_EMPRESA, p.NOMBRE, p.APELLIDO_1, p.APELLIDO_2, p.DESC_AREA, p.DESC_PAR_A, p.DESC_PAR_AB, p.DESC_PAR_ABC, p.EMAIL }.Select(campo => campo ?? "null"))).ToArray()));
 
-            Assert.Equal(new[] { "1|Ana|Gil|Sanz|Ventas|A|AB|ABC|ana@ext.es", "2|Luis|Mora|null|null|null|null|null|luis@eit.es", "3|Eva|Rey|Paz|null|null|null|null|null" }, host.GetData("personas"));
+            Assert.Equal(new[] { "1|Ana|Gil|Sanz|Ventas|A|AB|ABC|ana@ext.es", "2|Luis|Mora|null|null|null|null|null|luis@eit.es", "3|Eva|Rey|Paz|null|null|null|null|null" }, (string[])host.GetData("personas"));
         }
     }
 }
