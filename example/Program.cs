@@ -6,23 +6,16 @@ using ServicioGESUSU;
 
 namespace Ejemplo
 {
-    // Hace la parte del host GRSalas: usa GESUSU como IServicios y muestra lo que devuelve cada trabajo
+    // Hace la parte del host GRSalas: muestra lo que devuelve cada trabajo
     class Program
     {
         static void Main()
         {
             IServicios servicio = new GESUSU();
             Console.WriteLine(servicio.loginRALVAVEXMasterBD(null, null, null, null, null));
-            try
+            foreach (DatoPais pais in servicio.buscaPaises(null, null, null))
             {
-                foreach (DatoPais pais in servicio.buscaPaises(null, null, null))
-                {
-                    Console.WriteLine(pais.DESC_PAIS + ": " + string.Join(", ", pais.PAIS_PROVINCIA.Select(provincia => provincia.DESC_PROVINCIA)));
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
+                Console.WriteLine(pais.DESC_PAIS + ": " + string.Join(", ", pais.PAIS_PROVINCIA.Select(provincia => provincia.DESC_PROVINCIA)));
             }
             try
             {

@@ -58,7 +58,10 @@ namespace ServicioGESUSU
                             ID_PAIS = int.Parse(item.Attribute("id").Value.ToString()),
                             PAIS_PROVINCIA = lstProvincia.ToArray()
                         };
-                        lstPaises.Add(objPais);
+                        if ((String.IsNullOrEmpty(id_pais) || objPais.ID_PAIS.ToString() == id_pais) && Coincide(objPais.DESC_PAIS, desc_pais))
+                        {
+                            lstPaises.Add(objPais);
+                        }
                     }
                 }
                 resultado = lstPaises.ToArray();
@@ -99,7 +102,9 @@ namespace ServicioGESUSU
                 * Utiliza mi Mapeador: Conversor de Datos Relacionales (BDs) a clases de entidades (en este caso cuentas)
                 */
                 MapearPersonaGesusu mapPerson = new MapearPersonaGesusu();
-                resultado = mapPerson.cargaPersonasGesusu(datosGesusu);
+                resultado = mapPerson.cargaPersonasGesusu(datosGesusu).Where(p => (String.IsNullOrEmpty(ID_EMPRESA) || p.ID_EMPRESA == ID_EMPRESA)
+                    && Coincide(p.NOMBRE, NOMBRE) && Coincide(p.APELLIDO_1, APELLIDO_1) && Coincide(p.APELLIDO_2, APELLIDO_2) && Coincide(p.DESC_AREA, DESC_AREA)
+                    && Coincide(p.DESC_PAR_A, DESC_PAR_A) && Coincide(p.DESC_PAR_AB, DESC_PAR_AB) && Coincide(p.DESC_PAR_ABC, DESC_PAR_ABC) && Coincide(p.EMAIL, EMAIL)).ToArray();
 
             }
             catch (Exception loadError)
@@ -107,6 +112,11 @@ namespace ServicioGESUSU
                 throw new Exception("Se ha producido un error al cargar las personas: " + loadError.Message);
             }
             return resultado;
+        }
+
+        private static bool Coincide(string valor, string filtro)
+        {
+            return String.IsNullOrEmpty(filtro) || (valor != null && valor.IndexOf(filtro, StringComparison.OrdinalIgnoreCase) >= 0);
         }
         #endregion
 

@@ -1,4 +1,4 @@
-// Stand-in for the contract of the host GRSalas (the maker's, not to be had): only what ServicioGESUSU uses.
+// Stand-in for the contract of the host GRSalas, which can't be had: only what ServicioGESUSU uses.
 namespace RALVAVEX.GRSalas.BC
 {
     public class DatoProvincia

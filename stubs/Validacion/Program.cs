@@ -1,4 +1,4 @@
-// Stand-in for the Validacion web service (Validacion.asmx), which can't be had: answers its SOAP calls from usuarios.xml.
+// Stand-in for the Validacion web service, which can't be had: answers its SOAP calls from usuarios.xml.
 using System;
 using System.Data;
 using System.IO;
@@ -19,9 +19,9 @@ namespace Validacion
     {
         const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
-        static void Main(string[] args)
+        static void Main()
         {
-            Inicia(args.Length > 0 ? args[0] : "http://localhost:8090/");
+            Inicia("http://localhost:8090/");
             Thread.Sleep(Timeout.Infinite);
         }
 
