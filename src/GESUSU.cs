@@ -35,9 +35,9 @@ namespace ServicioGESUSU
                 XDocument doc = XDocument.Parse(xmldocument.OuterXml);
 
 
-                var bodyiCalIntershop = from elemento in doc.Elements("Informacion").Elements("Paises")
-                                        select elemento;
-                foreach (var paises in bodyiCalIntershop)
+                var elementosPaises = from elemento in doc.Elements("Informacion").Elements("Paises")
+                                      select elemento;
+                foreach (var paises in elementosPaises)
                 {
                     foreach (var item in paises.Elements("Pais"))
                     {
