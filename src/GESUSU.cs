@@ -31,7 +31,7 @@ namespace ServicioGESUSU
             try
             {
                 List<DatoPais> lstPaises = new List<DatoPais>();
-                XmlDocument xmldocument = (XmlDocument)Properties.Settings.Default["paises"];
+                XmlDocument xmldocument = Properties.Settings.Default.paises;
                 XDocument doc = XDocument.Parse(xmldocument.OuterXml);
 
 
@@ -46,16 +46,16 @@ namespace ServicioGESUSU
                         {
                             DatoProvincia objProvincia = new DatoProvincia
                             {
-                                ID_PAIS = int.Parse(item_Provincia.Attribute("id_pais").Value.ToString()),
-                                ID_PAIS_PROVINCIA = int.Parse(item_Provincia.Attribute("id_pais_provincia").Value.ToString()),
+                                ID_PAIS = int.Parse(item_Provincia.Attribute("id_pais").Value),
+                                ID_PAIS_PROVINCIA = int.Parse(item_Provincia.Attribute("id_pais_provincia").Value),
                                 DESC_PROVINCIA = item_Provincia.Value
                             };
                             lstProvincia.Add(objProvincia);
                         }
                         DatoPais objPais = new DatoPais
                         {
-                            DESC_PAIS = item.Attribute("nombre").Value.ToString(),
-                            ID_PAIS = int.Parse(item.Attribute("id").Value.ToString()),
+                            DESC_PAIS = item.Attribute("nombre").Value,
+                            ID_PAIS = int.Parse(item.Attribute("id").Value),
                             PAIS_PROVINCIA = lstProvincia.ToArray()
                         };
                         if ((String.IsNullOrEmpty(id_pais) || objPais.ID_PAIS.ToString() == id_pais) && Coincide(objPais.DESC_PAIS, desc_pais))
@@ -83,7 +83,7 @@ namespace ServicioGESUSU
                 Validacion Validacion = new Validacion();
                 DataSet datosGesusu = new DataSet();
 
-                int cuOrg = int.Parse(ConfigurationManager.AppSettings["IdEmpresaExternos"].ToString());
+                int cuOrg = int.Parse(ConfigurationManager.AppSettings["IdEmpresaExternos"]);
                 DataSet dsCuentas = Validacion.Usuarios_ActivosSinAD(-1, cuOrg); //OBTIENES USUARIOS EXTERNOS
 
                 datosGesusu.Merge(dsCuentas);
