@@ -16,10 +16,7 @@ namespace ServicioGESUSU
     {
         public string loginRALVAVEXMasterBD(string Email, string Password, string codigoApli, string aplicacion, string url)
         {
-            string tokenLocal = string.Empty;
-            tokenLocal = "NO es necesario el token";
-
-            return tokenLocal;
+            return "NO es necesario el token";
         }
 
 
